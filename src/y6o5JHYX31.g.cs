@@ -1,0 +1,64 @@
+using System;
+
+namespace GlobalVariablesNamespace;
+
+public static class GlobalVariables
+{
+    private delegate void PropertyChangedHandler(string propertyName, object propertyValue);
+
+    private static event PropertyChangedHandler PropertyChanged;
+
+    private static string _HELLO = "Hello";
+    /// <summary>
+    /// Gets or sets the global HELLO.
+    /// </summary>
+    /// <value>The global HELLO.</value>
+    public static string HELLO
+    {
+        get => _HELLO;
+        set
+        {
+            if (SetIfChanged(value, ref _HELLO))
+            {
+                PropertyChanged?.Invoke("HELLO", value);
+            }
+        }
+    }
+
+    internal static bool SetIfChanged<T>(T value, ref T newValue)
+    {
+        if (value == null && newValue == null)
+        {
+            return false;
+        }
+
+        if (value == null && newValue != null)
+        {
+            newValue = default;
+            return true;
+        }
+
+        if (!value.Equals(newValue))
+        {
+            newValue = value;
+            return true;
+        }
+        return false;
+    }
+
+    internal static void SubscribeToPropertyChanged(
+        Action<string, object> callback)
+    {
+        PropertyChanged += (name, value) => callback(name, value);
+    }
+
+    internal static void ForceNotifyPropertyChanged(string propertyName)
+    {
+        var prop = typeof(GlobalVariables).GetProperty(propertyName,
+            System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
+        if (prop != null)
+        {
+            PropertyChanged?.Invoke(propertyName, prop.GetValue(null));
+        }
+    }
+}
