@@ -25,22 +25,22 @@ public static class GlobalVariables
         }
     }
 
-    internal static bool SetIfChanged<T>(T value, ref T newValue)
+    internal static bool SetIfChanged<T>(T value, ref T field)
     {
-        if (value == null && newValue == null)
+        if (value == null && field == null)
         {
             return false;
         }
 
-        if (value == null && newValue != null)
+        if (value == null && field != null)
         {
-            newValue = default;
+            field = default;
             return true;
         }
 
-        if (!value.Equals(newValue))
+        if (!value.Equals(field))
         {
-            newValue = value;
+            field = value;
             return true;
         }
         return false;
